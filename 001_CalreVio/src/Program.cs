@@ -5,7 +5,6 @@ using System.Workflow.Runtime.Hosting;
 using System.Workflow.Runtime.Tracking;
 using System.Workflow.Activities;
 
-using CYRIVO_WorkflowBib;
 
 using System.Windows.Forms;
 

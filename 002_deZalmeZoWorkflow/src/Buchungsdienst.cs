@@ -1,5 +1,4 @@
 using System;
-using de.ZalmeZo.Module.Lib;
 using de.ZalmeZo.Workflow;
 
 namespace de.ZalmeZo.Workflow

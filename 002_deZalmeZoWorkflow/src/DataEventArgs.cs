@@ -42,6 +42,35 @@ namespace de.ZalmeZo.Workflow
     }
 
     /// <summary>
+    /// Bound to the Buchungsworkflow PersonenDaten property through the "e" parameter of the
+    /// PersonenDaten_Bereit event.
+    /// </summary>
+    [Serializable]
+    public class PersonenDaten : ExternalDataEventArgs
+    {
+        public PersonenDaten(Guid instanceID)
+            : base(instanceID)
+        {
+        }
+
+        private string _Name;
+
+        public string Name
+        {
+            get { return _Name; }
+            set { _Name = value; }
+        }
+
+        private string _EMail;
+
+        public string EMail
+        {
+            get { return _EMail; }
+            set { _EMail = value; }
+        }
+    }
+
+    /// <summary>
     /// Bound to the Buchungsworkflow FlugDaten property through the "e" parameter of the
     /// FlugDaten_Bereit event.
     /// </summary>

@@ -1,5 +1,4 @@
 using System;
-using de.ZalmeZo.Module.Lib;
 using System.Workflow.Activities;
 
 namespace de.ZalmeZo.Workflow
