@@ -89,7 +89,7 @@ namespace CalreVio {
             // 
             this.beendenToolStripMenuItem.Name = "beendenToolStripMenuItem";
             this.beendenToolStripMenuItem.Size = new System.Drawing.Size(97, 22);
-            this.beendenToolStripMenuItem.Text = "thi";
+            this.beendenToolStripMenuItem.Text = "Beenden";
             this.beendenToolStripMenuItem.Click += new System.EventHandler(this.beendenToolStripMenuItem_Click);
             // 
             // workflowToolStripMenuItem

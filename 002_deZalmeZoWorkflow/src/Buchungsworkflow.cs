@@ -45,9 +45,8 @@ namespace de.ZalmeZo.Workflow
             {
                 Trace(String.Format("Passagier {0} mit E-Mail {1} wird angelegt...",
                        PersonenDaten.Name,PersonenDaten.EMail));
-                // The number for the new passenger is not read back here, so PassagierNr stays 0
-                // for the booking step.
-                Passagier_BLManager.NeuerPassagier(PersonenDaten.Name, PersonenDaten.EMail);
+                // The new passenger's number is kept for the booking step.
+                PassagierNr = Passagier_BLManager.NeuerPassagier(PersonenDaten.Name, PersonenDaten.EMail);
             }
         }
              
@@ -58,9 +57,9 @@ namespace de.ZalmeZo.Workflow
             Flug f = FlugBLManager.HoleFlug(FlugDaten.FlugNr);
             Trace("Freie Plätze: " + f.FreiePlaetze);
 
-            // True selects Fall1_KeinPlatz (trace, then throw AusgebuchtFehler); any other count,
-            // including a negative one, falls through to Fall2_Platz.
-            e.Result = f.FreiePlaetze == 0;
+            // True selects Fall1_KeinPlatz (trace, then throw AusgebuchtFehler), also for a negative
+            // (overbooked) count; any positive count falls through to Fall2_Platz.
+            e.Result = f.FreiePlaetze <= 0;
         }
 
         private void PlaetzVerfuegbarkeitPruefen_ExecuteCode(object sender, EventArgs e)
@@ -71,8 +70,7 @@ namespace de.ZalmeZo.Workflow
         private void PlaetzeBuchen_ExecuteCode(object sender, EventArgs e)
         {
             Trace(String.Format("Buche Plätze auf Flug {0}...",FlugDaten.FlugNr)); 
-            // Uses PassagierNr as set in A_PassagierAnlegen_ExecuteCode, which is 0 for a
-            // passenger created in this run.
+            // Uses PassagierNr as set in A_PassagierAnlegen_ExecuteCode, found or newly created.
             Passagier p = new Passagier(PassagierNr);
             long buchungsNr = p.Buchen(FlugDaten.FlugNr);
             Console.WriteLine("Buchung erfolgt! ");
