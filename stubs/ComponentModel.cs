@@ -9,11 +9,9 @@ namespace System.Workflow.ComponentModel
 {
     public sealed class DependencyProperty
     {
-        public string Name { get; private set; }
-
         public static DependencyProperty Register(string name, Type propertyType, Type ownerType)
         {
-            return new DependencyProperty { Name = name };
+            return new DependencyProperty();
         }
     }
 
