@@ -86,11 +86,20 @@ namespace Tests
 
         public string Tab { get { return Ui(() => ((TabControl)Element("tabControl1")).SelectedTab.Name); } }
 
+        static void Druecke(object e) { if (e is Button) ((Button)e).PerformClick(); else ((ToolStripItem)e).PerformClick(); }
+
         // Clicks without waiting, since a click may open a message box.
         public void Klick(string name)
         {
             object e = Element(name);
-            Form.BeginInvoke(new Action(() => { if (e is Button) ((Button)e).PerformClick(); else ((ToolStripItem)e).PerformClick(); }));
+            Form.BeginInvoke(new Action(() => Druecke(e)));
+        }
+
+        // Clicks and waits for the click handler; returns what it threw, or null.
+        public Exception KlickFehler(string name)
+        {
+            object e = Element(name);
+            return Record.Exception(() => Ui(() => { Druecke(e); return 0; }));
         }
 
         // Waits for a message box, closes it and returns its title and text.

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Workflow.Runtime;
 using System.Workflow.Runtime.Hosting;
 using de.ZalmeZo.PassagierSystem;
 using Xunit;
@@ -81,12 +82,14 @@ namespace Tests
         [Fact]
         public void J04_NichtNumerischeFlugnummer()
         {
-            f.NeueBuchung();
+            Guid id = f.NeueBuchung();
             f.Personendaten(NeuerName());
             f.Setze("C_Flug", "zehn");
-            Button weiter = (Button)f.Element("C_Weiter2");
-            Exception fehler = Record.Exception(() => f.Ui(() => { weiter.PerformClick(); return 0; }));
-            Assert.IsType<FormatException>(fehler.GetBaseException());
+            // Convert.ToInt64's FormatException is shown, and the booking still waits for a flight.
+            Assert.Null(f.KlickFehler("C_Weiter2"));
+            Assert.Equal(Record.Exception(() => Convert.ToInt64("zehn")).Message, f.Text("C_Status"));
+            Assert.Equal("P_Flug", f.Tab);
+            Assert.Equal("WartenAufFlugDaten", Fenster.WartetBei(id));
         }
 
         [Fact]
@@ -116,6 +119,21 @@ namespace Tests
         }
 
         [Fact]
+        public void J06_AuswahlBleibtGeladenWennEineAndereBuchungWartet()
+        {
+            WorkflowRuntime laufzeit = (WorkflowRuntime)Fenster.Dienst("WorkflowRuntime");
+            Guid erste = f.NeueBuchung();
+            Guid zweite = f.NeueBuchung();
+            f.Setze("C_Name", NeuerName());
+            Button weiter = (Button)f.Element("C_Weiter1");
+            ListBox liste = (ListBox)f.Element("C_Liste");
+            // The first booking is selected before the second one waits again for flight data.
+            f.Ui(() => { weiter.PerformClick(); liste.SelectedItem = erste.ToString(); return 0; });
+            Fenster.Warte(() => Fenster.WartetBei(zweite) == "WartenAufFlugDaten" && !laufzeit.GetLoadedWorkflows().Any(i => i.InstanceId == zweite));
+            Assert.Contains(laufzeit.GetLoadedWorkflows(), i => i.InstanceId == erste);
+        }
+
+        [Fact]
         public void J07_AktuelleBuchungAbbrechen()
         {
             Guid id = f.NeueBuchung();
@@ -123,6 +141,11 @@ namespace Tests
             Assert.Equal("Fehler in Buchung " + id + "|Abbruch auf Benutzerwunsch", f.Meldung());
             Fenster.Warte(() => f.Text("C_Aktuell") == "Kein aktiver Workflow!");
             Assert.Equal("P_Start", f.Tab);
+
+            // With no current booking, cancelling again and the Weiter buttons do nothing.
+            foreach (string knopf in new[] { "C_BuchungAbbrechen", "C_Weiter1", "C_Weiter2", "C_Weiter3" })
+                Assert.Null(f.KlickFehler(knopf));
+            Assert.Equal("Kein aktiver Workflow!", f.Text("C_Aktuell"));
         }
 
         [Fact]

@@ -61,9 +61,9 @@ namespace CalreVio {
             
             Program.WorkflowRuntime.WorkflowIdled += delegate(object sender, WorkflowEventArgs e) {
                 Print("Workflow wartet! " + e.WorkflowInstance.InstanceId);
-                // Unloading persists the instance held in w and removes it from memory.
+                // Unloading persists the instance that idled and removes it from memory.
                 // GetWorkflow loads it again when the booking is selected from the list.
-                w.Unload();
+                e.WorkflowInstance.Unload();
             };
 
             Program.WorkflowRuntime.WorkflowTerminated += delegate(object sender, WorkflowTerminatedEventArgs e) {
@@ -86,6 +86,7 @@ namespace CalreVio {
 
         #region Events der UI
         private void C_Weiter1_Click(object sender, EventArgs e) {
+            if (w == null) return;
 
             bd.SendePersonenDaten(w.InstanceId, C_Name.Text, C_EMail.Text);
             tabControl1.DeselectTab(1);
@@ -93,14 +94,23 @@ namespace CalreVio {
         }
 
         private void C_Weiter2_Click(object sender, EventArgs e) {
+            if (w == null) return;
 
-            // Convert.ToInt64 throws a FormatException if the flight number is not numeric.
-            bd.SendeFlugDaten(w.InstanceId, Convert.ToInt64(C_Flug.Text));
+            // Convert.ToInt64 throws a FormatException if the flight number is not numeric;
+            // the message is shown and the flight data page stays open for a new entry.
+            try {
+                bd.SendeFlugDaten(w.InstanceId, Convert.ToInt64(C_Flug.Text));
+            }
+            catch (FormatException ex) {
+                PrintError(ex.Message);
+                return;
+            }
             tabControl1.DeselectTab(2);
 
         }
 
         private void C_Weiter3_Click(object sender, EventArgs e) {
+            if (w == null) return;
 
             bd.SendeZahlngsDaten(w.InstanceId, "", 0, new DateTime(2007, 10, 10));
             tabControl1.DeselectTab(3);
@@ -216,6 +226,7 @@ namespace CalreVio {
         }
 
         private void C_BuchungAbbrechen_Click(object sender, EventArgs e) {
+            if (w == null) return;
             // Terminate raises WorkflowTerminated, which reports the reason and clears w.
             w.Terminate("Abbruch auf Benutzerwunsch");
             Print("Buchung abgebrochen");
