@@ -95,18 +95,22 @@ namespace Tests
             Form.BeginInvoke(new Action(() => Druecke(e)));
         }
 
-        // Clicks and waits for the click handler; returns what it threw, or null.
+        // Shows the page of a button, as a user would, clicks and waits for the click handler;
+        // returns what it threw, or null.
         public Exception KlickFehler(string name)
         {
             object e = Element(name);
+            TabPage seite = e is Control ? ((Control)e).Parent as TabPage : null;
+            if (seite != null) Ui(() => ((TabControl)seite.Parent).SelectedTab = seite);
             return Record.Exception(() => Ui(() => { Druecke(e); return 0; }));
         }
 
-        // Waits for a message box, closes it and returns its title and text.
+        // Waits for a message box, closes it and returns its title and text. A closed box can stay
+        // in OpenForms for a moment, hidden, so only a visible one counts.
         public string Meldung()
         {
             Form box = null;
-            Warte(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
+            Warte(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible)) != null);
             string text = box.Text + "|" + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
             box.Invoke(new Action(box.Close));
             Warte(() => !box.Visible);

@@ -61,6 +61,11 @@ namespace Tests
             Assert.Equal(frei - 1, FlugBLManager.HoleFlug(101).FreiePlaetze);
             Assert.Equal("P_Zahlung", f.Tab);
 
+            // Sending the flight again is refused and shown; no second seat is booked.
+            Assert.Null(f.KlickFehler("C_Weiter2"));
+            Assert.Equal("P_Flug", f.Tab);
+            Assert.Equal(frei - 1, FlugBLManager.HoleFlug(101).FreiePlaetze);
+
             DataSet daten = new DataSet();
             daten.ReadXml(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PassagierSystem.xml"));
             long nr = Passagier_BLManager.HolePassagierNummer(name);
@@ -103,6 +108,8 @@ namespace Tests
             f.Klick("C_Weiter3");
             Fenster.Warte(() => f.Text("C_Status") == "Workflow beendet! " + id);
             Assert.Equal("P_Ende", f.Tab);
+            // Paying again for the completed booking is refused and shown.
+            Assert.Null(f.KlickFehler("C_Weiter3"));
             Assert.DoesNotContain(((SqlWorkflowPersistenceService)Fenster.Dienst("WFPersistenzDienst")).GetAllWorkflows(), d => d.WorkflowInstanceId == id);
         }
 
@@ -158,6 +165,8 @@ namespace Tests
             int n = store.GetAllWorkflows().Count;
             f.Klick("alleBuchungenAbbrechenToolStripMenuItem");
             for (int i = 0; i < n; i++) Assert.EndsWith("|Abbruch auf Benutzerwunsch", f.Meldung());
+            // The menu's handler has run to its end once its last status message is shown.
+            Fenster.Warte(() => f.Text("C_Status").StartsWith("Workflow wurde abgebrochen: "));
             Assert.Empty(store.GetAllWorkflows());
         }
 

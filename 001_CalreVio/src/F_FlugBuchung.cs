@@ -96,12 +96,13 @@ namespace CalreVio {
         private void C_Weiter2_Click(object sender, EventArgs e) {
             if (w == null) return;
 
-            // Convert.ToInt64 throws a FormatException if the flight number is not numeric;
-            // the message is shown and the flight data page stays open for a new entry.
+            // Convert.ToInt64 throws a FormatException if the flight number is not numeric, and
+            // SendeFlugDaten passes on a failed delivery (the booking doesn't wait for flight data);
+            // the message is shown and the flight data page stays open.
             try {
                 bd.SendeFlugDaten(w.InstanceId, Convert.ToInt64(C_Flug.Text));
             }
-            catch (FormatException ex) {
+            catch (Exception ex) {
                 PrintError(ex.Message);
                 return;
             }
@@ -112,7 +113,14 @@ namespace CalreVio {
         private void C_Weiter3_Click(object sender, EventArgs e) {
             if (w == null) return;
 
-            bd.SendeZahlngsDaten(w.InstanceId, "", 0, new DateTime(2007, 10, 10));
+            // A failed delivery (the booking doesn't wait for payment) is shown like in C_Weiter2_Click.
+            try {
+                bd.SendeZahlngsDaten(w.InstanceId, "", 0, new DateTime(2007, 10, 10));
+            }
+            catch (Exception ex) {
+                PrintError(ex.Message);
+                return;
+            }
             tabControl1.DeselectTab(3);
 
         }
